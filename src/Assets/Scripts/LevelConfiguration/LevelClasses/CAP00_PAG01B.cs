@@ -1,0 +1,30 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CAP00_PAG01B : Level
+{
+    public override void Init(PageObject pagina, PageObject paginaBack)
+    {
+        Singleton<PlayerDataManager>.Instance.data.currentLevel = this;
+        ConfigurePage(pagina, 74);
+        ConfigurePage(paginaBack, 73);
+
+
+    }
+
+    public override void ButtonUpdate()
+    {
+        if (!Singleton<LevelManager>.Instance.isDead) Singleton<UIManager>.Instance.SetInteractableAllBtn(true);
+
+    }
+
+    public override Level GetPrevLevel()
+    {
+        return new CAP00_PAG01();
+    }
+
+    public override Level GetNextLevel()
+    {
+        return new CAP00_PAG02();
+    }
+}

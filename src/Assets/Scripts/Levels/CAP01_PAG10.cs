@@ -1,0 +1,32 @@
+using UnityEngine;
+[System.Serializable]
+public class CAP01_PAG10 : Level
+{	
+	public CAP01_PAG10()
+	{	
+	}
+
+	public override void Init(PageObject pagina, PageObject paginaBack)
+	{
+		Singleton<PlayerDataManager>.Instance.data.currentLevel =this;
+		ConfigurePage(pagina, 27);
+		ConfigurePage(paginaBack, 28);
+	}
+
+	public override void ButtonUpdate()
+	{
+		if (!Singleton<LevelManager>.Instance.isDead)
+			Singleton<UIManager>.Instance.SetInteractableAllBtn(true);
+
+	}
+
+	public override Level GetPrevLevel ()
+	{
+		return new CAP01_PAG11 ();
+	}
+
+	public override Level GetNextLevel ()
+	{
+		return new CAP01_PAG09 ();
+	}
+}

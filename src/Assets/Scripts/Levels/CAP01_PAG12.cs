@@ -1,0 +1,37 @@
+using UnityEngine;
+[System.Serializable]
+public class CAP01_PAG12 : Level
+{	
+	public CAP01_PAG12()
+	{	
+	}
+
+	public override void Init(PageObject pagina, PageObject paginaBack)
+	{
+		Singleton<PlayerDataManager>.Instance.data.currentLevel =this;
+		ConfigurePage(pagina, 31);
+		ConfigurePage(paginaBack, 32);
+	}
+
+	public override void ButtonUpdate()
+	{
+		if (!Singleton<LevelManager>.Instance.isDead)
+			Singleton<UIManager>.Instance.SetInteractableAllBtn(true);
+		Singleton<UIManager>.Instance.SetNextButton(false);
+	}
+
+	public override void RefreshLevel()
+	{
+	}
+
+	public override Level GetPrevLevel ()
+	{
+		return new CAP01_PAG11 ();
+	}
+
+	public override Level GetTimeLevel ()
+	{
+		Singleton<LevelManager>.Instance.musicPlayer.SetEvent (12);
+		return new CAP01_PAG07 ();
+	}
+}

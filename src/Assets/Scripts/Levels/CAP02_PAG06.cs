@@ -1,0 +1,34 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CAP02_PAG06 : Level
+{	
+	public CAP02_PAG06()
+	{	
+	}
+
+	public override void Init(PageObject pagina, PageObject paginaBack)
+	{
+		Singleton<PlayerDataManager>.Instance.data.currentLevel =this;
+		ConfigurePage(pagina, 47);
+		ConfigurePage(paginaBack, 46);
+	}
+
+	public override void ButtonUpdate()
+	{
+		if (!Singleton<LevelManager>.Instance.isDead)
+			Singleton<UIManager>.Instance.SetInteractableAllBtn(true);
+	}
+
+	public override Level GetPrevLevel ()
+	{
+		return new CAP02_PAG05 ();
+	}
+
+	public override Level GetNextLevel ()
+	{
+			Singleton<LevelManager>.Instance.dSys.lastPage = this;
+			Singleton<LevelManager>.Instance.dSys.deadTextLocalized = "dead7";
+			return new DeathPage ();
+	}
+}

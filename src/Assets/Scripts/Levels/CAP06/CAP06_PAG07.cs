@@ -1,0 +1,29 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CAP06_PAG07 : Level
+{
+    public override void Init(PageObject pagina, PageObject paginaBack)
+    {
+        Singleton<PlayerDataManager>.Instance.data.currentLevel = this;
+        ConfigurePage(pagina, 315);
+        ConfigurePage(paginaBack, 316);
+    }
+
+    public override void ButtonUpdate()
+    {
+        if (Singleton<LevelManager>.Instance.isDead == false)
+        {
+            Singleton<UIManager>.Instance.SetInteractableAllBtn(true);
+        }
+        Singleton<UIManager>.Instance.SetNextButton(false);
+    }
+
+    
+
+    public override Level GetPrevLevel()
+    {
+        return new CAP06_PAG06bis();
+    }
+
+}

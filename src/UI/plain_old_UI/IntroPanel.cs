@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class IntroPanel : MonoBehaviour {
+    public LocalizeText texto;
+
+}
