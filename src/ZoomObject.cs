@@ -85,4 +85,22 @@ public class ZoomObject : MonoBehaviour
         Singleton<LevelManager>.Instance.ZoomEnd();
         marco.gameObject.SetActive(false);
     }
+
+    IEnumerator FadeIn()
+    {
+        float elapsedTime = 0.0f;
+        while (elapsedTime < fadeTime)
+        {
+            elapsedTime += Time.deltaTime;
+            for (int i = 0; i < defondo.Length; i++)
+            {
+                Color c = defondo[i].color;
+                c.a = Mathf.Clamp01(elapsedTime / fadeTime);
+                defondo[i].color = c;
+            }
+            yield return fadeInstruction;
+        }
+        Singleton<LevelManager>.Instance.ZoomEnd();
+        marco.gameObject.SetActive(false);
+    }
 }

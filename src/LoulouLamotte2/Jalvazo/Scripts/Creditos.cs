@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Creditos : MonoBehaviour
+{
+    public LocalizeText texto;
+
+    void OnEnable()
+    {
+        texto.SetUp();
+    }
+}

@@ -1,0 +1,7 @@
+using System;
+
+[Serializable]
+public class Viñieta
+{
+    public float posX, posY, sizeW, sizeH;
+}
