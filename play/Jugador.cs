@@ -10,7 +10,7 @@ using UnityEngine.UI;
 public class Jugador
 {
     public const string Ayuda = "next | prev | dead | chapter N | exit | slot L|R K | pick IDEA | zoom K | time K | touch K | " +
-        "key left|right|escape|0-9 | click | wait SECONDS | send COMPONENT METHOD [ARGS] | show | quit";
+        "key left|right|escape|0-9 | click | wait SECONDS | send COMPONENT METHOD [ARGS] | inspect COMPONENT | show | quit";
 
     public static Jugador Empezar()
     {
@@ -26,6 +26,15 @@ public class Jugador
     static UIManager UI => UIManager.Instance;
 
     public string Ejecutar(string linea)
+    {
+        try { return Comando(linea); }
+        catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is NullReferenceException)
+        {
+            return "not understood: " + linea + "; commands: " + Ayuda;
+        }
+    }
+
+    string Comando(string linea)
     {
         var p = linea.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (p.Length == 0) return "";
@@ -65,6 +74,9 @@ public class Jugador
                 Host.Run(float.Parse(p[1], System.Globalization.CultureInfo.InvariantCulture));
                 return "";
             case "send": r = Enviar(p[1], p[2], p.Skip(3).ToArray()); break;
+            case "inspect":
+                var visto = Componente(p[1]);
+                return visto == null ? "no " + p[1] + " in the scene" : p[1] + " " + Pantalla.Campos(visto, 0);
             case "show": return "";
             default: return "unknown command; commands: " + Ayuda;
         }
@@ -81,7 +93,8 @@ public class Jugador
         if (!boton.interactable) return "refused: " + objeto.name + " is disabled";
         EventSystem.current.SetSelectedGameObject(objeto);
         Input.Click(objeto.transform.position);
-        boton.onClick.Invoke();
+        try { boton.onClick.Invoke(); }
+        catch (Exception e) { Debug.LogException(e); }
         return "";
     }
 
@@ -96,13 +109,18 @@ public class Jugador
     // What the Inspector's buttons and Unity's SendMessage do: call a method of a component in the scene
     static string Enviar(string componente, string metodo, string[] args)
     {
-        var tipo = typeof(LevelManager).Assembly.GetType(componente);
-        var c = tipo == null ? null : typeof(UnityEngine.Object).GetMethod("FindObjectOfType").MakeGenericMethod(tipo).Invoke(null, null);
+        var c = Componente(componente);
         if (c == null) return "no " + componente + " in the scene";
         var m = c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.Public);
         var valores = m.GetParameters().Select((pa, i) => i < args.Length ? Convert.ChangeType(args[i], pa.ParameterType) : pa.DefaultValue).ToArray();
         m.Invoke(c, valores);
         return "";
+    }
+
+    static object Componente(string nombre)
+    {
+        var tipo = typeof(LevelManager).Assembly.GetType(nombre) ?? typeof(BookPro).Assembly.GetType(nombre);
+        return tipo == null ? null : typeof(UnityEngine.Object).GetMethod("FindObjectOfType").MakeGenericMethod(tipo).Invoke(null, null);
     }
 
     bool Quieto()

@@ -72,9 +72,28 @@ public static class Pantalla
         if (ui.panelDeIdeas.gameObject.activeSelf)
             sb.AppendLine("ideas panel: " + string.Join(", ", ui.panelDeIdeas.opciones.Where(o => o.gameObject.activeSelf).Select(o => o.GetComponent<Text>().text)));
         if (ui.messagePanel.activeSelf) sb.AppendLine("message: " + ui.messageText.text);
+        var luz = ui.nextPage.transform.GetChild(0).GetComponent<Animator>().GetCurrentAnimatorStateInfo(0);
+        if (luz.IsName("Animate") && luz.normalizedTime < 1)
+            sb.AppendLine("lights: animating" + (ui.animationManager.animaciones[0].enabled ? "" : " (button animations off)"));
         if (ui.exitPanel.activeSelf) sb.AppendLine("exit panel open");
         if (nivel.cred.gameObject.activeSelf) sb.AppendLine("credits: " + nivel.cred.GetComponent<Text>().text);
         return sb.ToString();
+    }
+
+    // A component's public fields, as the Inspector shows them
+    public static string Campos(object o, int nivel)
+    {
+        if (o == null) return "null";
+        if (o is string || o.GetType().IsPrimitive || o.GetType().IsEnum) return o.ToString();
+        if (o is System.Collections.IList lista)
+            return "[" + string.Join(", ", lista.Cast<object>().Select(e => Campos(e, nivel + 1))) + "]";
+        bool abrir = nivel == 0 || o is ScriptableObject || (o is Behaviour && !(o is MonoBehaviour)) || !(o is UnityEngine.Object);
+        if (!abrir || nivel > 6) return o is UnityEngine.Object u ? u.name : o.ToString();
+        var t = o.GetType();
+        var campos = t.GetFields().Select(f => f.Name + ": " + Campos(f.GetValue(o), nivel + 1))
+            .Concat(t.GetProperties(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly)
+                .Where(pr => pr.GetIndexParameters().Length == 0).Select(pr => pr.Name + ": " + Campos(pr.GetValue(o), nivel + 1)));
+        return "{" + string.Join(", ", campos) + "}";
     }
 
     static Image Borde(PageObject p)

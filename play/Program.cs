@@ -6,6 +6,7 @@ public static class Program
 {
     public static void Main()
     {
+        System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
         bool salir = false;
         Application.quitting += () => salir = true;
         var jugador = Jugador.Empezar();
