@@ -30,7 +30,6 @@ namespace UnityEngine
         public static T Instantiate<T>(T original) where T : Object
         {
             if (original is GameObject go) return (T)(Object)go.Clone();
-            if (original is Component c) return (T)(Object)c.gameObject.Clone().components[c.gameObject.components.IndexOf(c)];
             throw new NotSupportedException("Instantiate of " + original?.GetType().Name);
         }
 
@@ -48,7 +47,6 @@ namespace UnityEngine
             return ReferenceEquals(a, b);
         }
         public static bool operator !=(Object a, Object b) => !(a == b);
-        public static implicit operator bool(Object o) => o != null;
         public override bool Equals(object o) => o is Object other ? this == other : base.Equals(o);
         public override int GetHashCode() => base.GetHashCode();
         public override string ToString() => name;
