@@ -72,9 +72,6 @@ public static class Pantalla
         if (ui.panelDeIdeas.gameObject.activeSelf)
             sb.AppendLine("ideas panel: " + string.Join(", ", ui.panelDeIdeas.opciones.Where(o => o.gameObject.activeSelf).Select(o => o.GetComponent<Text>().text)));
         if (ui.messagePanel.activeSelf) sb.AppendLine("message: " + ui.messageText.text);
-        var luz = ui.nextPage.transform.GetChild(0).GetComponent<Animator>().GetCurrentAnimatorStateInfo(0);
-        if (luz.IsName("Animate") && luz.normalizedTime < 1)
-            sb.AppendLine("lights: animating" + (ui.animationManager.animaciones[0].enabled ? "" : " (button animations off)"));
         if (ui.exitPanel.activeSelf) sb.AppendLine("exit panel open");
         if (nivel.cred.gameObject.activeSelf) sb.AppendLine("credits: " + nivel.cred.GetComponent<Text>().text);
         return sb.ToString();
