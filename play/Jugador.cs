@@ -138,5 +138,6 @@ public class Jugador
     {
         Host.Frame();
         for (int i = 0; i < 3000 && !Quieto(); i++) Host.Frame();
+        Host.Frame();
     }
 }

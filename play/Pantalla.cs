@@ -65,7 +65,7 @@ public static class Pantalla
         if (nivel.reloj.original.gameObject.activeInHierarchy) sb.AppendLine("clock: hour " + nivel.reloj.hora);
         var marca = BookMarkSystem.Instance.bmarkAnim.GetCurrentAnimatorStateInfo(0);
         var estado = new[] { "Enable", "Open" }.FirstOrDefault(marca.IsName);
-        if (estado != null) sb.AppendLine("bookmark: " + estado + " on " + BookMarkSystem.Instance.bmarkObj.transform.parent.name);
+        if (estado != null) sb.AppendLine("bookmark: " + estado + " on " + BookMarkSystem.Instance.bmarkObj.transform.parent.parent.name);
         var botones = new[] { ("next", ui.nextPage), ("prev", ui.prevPage), ("dead", ui.deadBtn.gameObject) }
             .Where(b => b.Item2.activeInHierarchy).Select(b => b.Item1);
         sb.AppendLine("buttons: " + string.Join(" ", botones) + "   chest: [" + string.Join(", ", ui.chest.ideas.Select(i => i + " " + Palabra(i))) + "]");

@@ -23,14 +23,30 @@ namespace UnityEngine
         public void Stop() => isPlaying = false;
     }
 
-    // The state is the last trigger's name; normalizedTime counts seconds since it (clips last one second)
+    // A trigger takes the animator, at its next update, to the state of that name (which a controller may
+    // prefix, as in BookMark_Disable); normalizedTime counts seconds since the trigger (clips last one second)
     public class Animator : Behaviour
     {
-        string state = "";
+        string state = "", next;
+        int nextFrame;
         float since;
 
-        public void SetTrigger(string name) { state = name; since = Time.time; }
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo(state, Time.time - since);
+        public void SetTrigger(string name)
+        {
+            Advance();
+            next = name; nextFrame = Time.frameCount + 1; since = Time.time;
+        }
+
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
+        {
+            Advance();
+            return new AnimatorStateInfo(state, Time.time - since);
+        }
+
+        void Advance()
+        {
+            if (next != null && Time.frameCount >= nextFrame) { state = next; next = null; }
+        }
     }
 
     public struct AnimatorStateInfo
@@ -38,7 +54,7 @@ namespace UnityEngine
         readonly string state;
         public float normalizedTime { get; }
         internal AnimatorStateInfo(string state, float time) { this.state = state; normalizedTime = time; }
-        public bool IsName(string name) => name == state;
+        public bool IsName(string name) => state.Length > 0 && (name == state || name.EndsWith("_" + state));
     }
 
     public static class RectTransformUtility
