@@ -1,6 +1,6 @@
 // Stand-in for the Wwise sound engine (Audiokinetic), a host the game posts to. Nothing is heard:
-// every post, stop and RTPC value is recorded (AkSoundEngine.log) and printed; an event posted with
-// a callback flag calls its callback once.
+// every post, stop and RTPC value is recorded (AkSoundEngine.log) and printed (a line that repeats the one
+// before it is not printed again); an event posted with a callback flag calls its callback once.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -13,8 +13,8 @@ public static class AkSoundEngine
 
     internal static void Record(string line)
     {
+        if (log.Count == 0 || log[log.Count - 1] != line) Console.WriteLine("[wwise] " + line);
         log.Add(line);
-        Console.WriteLine("[wwise] " + line);
     }
 }
 
