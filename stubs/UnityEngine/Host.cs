@@ -37,9 +37,10 @@ namespace UnityEngine
 
         public static void Frame()
         {
-            foreach (var (name, op) in pendingLoads.ToArray())
+            var loads = pendingLoads.ToArray();
+            pendingLoads.Clear();
+            foreach (var (name, op) in loads)
             {
-                pendingLoads.RemoveAt(0);
                 LoadScene(name);
                 op.isDone = true;
             }
@@ -55,7 +56,7 @@ namespace UnityEngine
             foreach (var b in behaviours.ToArray())
                 if (b.started && Alive(b)) Call(b, "Update");
             foreach (var co in coroutines.ToArray())
-                if (coroutines.Contains(co) && co.Ready()) Step(co);
+                if (!co.done && co.Ready()) Step(co);
             Input.EndFrame();
         }
 
