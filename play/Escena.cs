@@ -195,11 +195,7 @@ public static class Escena
         var ut = ui.transform;
         ui.chest = cofre;
         ui.nextPage = Boton("Siguiente", ut, () => nivel.Next()).gameObject;
-        ui.prevPage = Boton("Anterior", ut, () =>
-        {
-            if (nivel.currentLevel is Portada) nivel.currentLevel.PrevLevel();
-            else nivel.Prev();
-        }).gameObject;
+        ui.prevPage = Boton("Anterior", ut, () => nivel.Prev()).gameObject;
         ui.deadBtn = Boton("Morir", ut, () => nivel.KillPlayer());
         ui.chestBtn = Boton("Cofre", ut, () => { });
         ui.exitPanel = Nuevo("Panel de salida", ut, false);
@@ -268,11 +264,7 @@ public static class Escena
 
         // The book's flip-ended event: the level's buttons come back, and a give-up shuffle goes on to the cover
         libro.book.OnFlipEnd.AddListener(nivel.Touch);
-        libro.book.OnFlipEnd.AddListener(() =>
-        {
-            if (!(nivel.currentLevel is Portada)) muerte.CheckStatus();
-            else if (nivel.isDead) nivel.currentLevel.PrevLevel();
-        });
+        libro.book.OnFlipEnd.AddListener(muerte.CheckStatus);
 
         Mostrar(gestores, juego);
     }

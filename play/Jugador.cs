@@ -133,7 +133,7 @@ public class Jugador
             && !Pantalla.Paginas().SelectMany(pg => pg.botonesIdea).Any(Host.IsRunningCoroutines);
     }
 
-    // Time runs until the book is still (a minute at most: a give-up shuffle may never end)
+    // Time runs until the book is still (a minute at most)
     public void Esperar()
     {
         Host.Frame();

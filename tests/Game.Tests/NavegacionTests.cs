@@ -50,19 +50,21 @@ public class NavegacionTests
     public void AnteriorEnLaPortadaTresAvisosYSeVa()
     {
         var j = Partida.Nueva().Jugar("next");
-        foreach (var aviso in new[] { "No hay paginas anteriores a la portada.", "Es necesario que desactive el boton para que lo entiendas ?", "Ok. Te lo ganaste." })
+        foreach (var (gesto, aviso) in new[] { ("prev", "No hay paginas anteriores a la portada."), ("key left", "Es necesario que desactive el boton para que lo entiendas ?"), ("prev", "Ok. Te lo ganaste.") })
         {
-            j.Jugar("prev");
+            j.Jugar(gesto);
             Assert.Equal(aviso, UI.messageText.text);
         }
         Assert.Equal("refused: Anterior is not on screen", j.Ejecutar("prev"));
         Assert.Equal("Portada", Nivel.currentLevel.name);
     }
 
-    [Fact]
-    public void RendirseBarajaRapidoHastaLaPortadaYTermina()
+    [Theory]
+    [InlineData("next", "next", "next", "next")]
+    [InlineData("chapter 4", "next", "next")]
+    public void RendirseBarajaRapidoHastaLaPortadaYTermina(params string[] camino)
     {
-        var j = Partida.Nueva().Jugar("next", "next", "next", "next");
+        var j = Partida.Nueva().Jugar(camino);
         float antes = Time.time;
         j.Jugar("dead");
         Assert.InRange(Time.time - antes, 0f, 1f);
@@ -72,6 +74,9 @@ public class NavegacionTests
         Assert.True(UI.nextPage.activeSelf);
         Assert.False(UI.prevPage.activeSelf);
         Assert.All(UI.botonera.botones, b => Assert.True(b.interactable));
+        Assert.All(Nivel.borderManager.marcos, m => Assert.Equal("borde_cap00", m.sprite.name));
+        j.Jugar("dead", "next");
+        Assert.Equal("CAP00", Pantalla.Derecha.name);
     }
 
     [Theory]

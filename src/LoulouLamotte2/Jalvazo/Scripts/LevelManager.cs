@@ -279,6 +279,11 @@ public class LevelManager : Singleton<LevelManager> {
         {
             return;
         }
+        if (currentLevel is Portada)
+        {
+            currentLevel.PrevLevel();
+            return;
+        }
 
 
         Singleton<UIManager>.Instance.animationManager.Desactivar();

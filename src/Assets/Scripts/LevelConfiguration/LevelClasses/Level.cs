@@ -55,6 +55,7 @@ public class Level
 
     public virtual Level GetPrevLevel()
     {
+        if (Singleton<LevelManager>.Instance.isDead) return new Portada();
         return new Level();
     }
 

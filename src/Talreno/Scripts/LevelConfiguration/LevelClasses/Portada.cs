@@ -18,6 +18,7 @@ public class Portada : Level
         if (Singleton<LevelManager>.Instance.isDead)
         {
             Singleton<LevelManager>.Instance.dSys.StopShuffle();
+            Singleton<LevelManager>.Instance.borderManager.RestartBordes();
 
             PlayerPrefs.SetInt("asd", 0);
             
