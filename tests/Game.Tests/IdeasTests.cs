@@ -75,11 +75,14 @@ public class IdeasTests
     }
 
     [Theory]
-    [InlineData(2, "CAP01_PAG02")]
-    [InlineData(3, "CAP01_PAG03")]
-    public void LaIdeaDeCAP01_PAG01DecideLaPagina(int idea, string pagina)
+    [InlineData("CAP01_PAG02", "chapter 2", "slot R 0", "slot R 1", "next", "slot R 0", "pick 2", "next")]
+    [InlineData("CAP01_PAG03", "chapter 2", "slot R 0", "slot R 1", "next", "slot R 0", "pick 3", "next")]
+    // Steal carried from CAP03_PAG07 to CAP03_PAG13 before the past is seen
+    [InlineData("CAP03_PAG22", "chapter 4", "next", "next", "slot R 0", "next", "next", "next", "slot L 0", "slot R 0", "pick 10", "next",
+        "slot L 0", "next", "next", "next", "slot R 0", "pick 11", "next", "next")]
+    public void LaIdeaDelSlotDecideLaPagina(string pagina, params string[] camino)
     {
-        Partida.Nueva().Jugar("chapter 2", "slot R 0", "slot R 1", "next", "slot R 0", "pick " + idea, "next");
+        Partida.Nueva().Jugar(camino);
         Assert.Equal(pagina, Pantalla.Derecha.name);
     }
 

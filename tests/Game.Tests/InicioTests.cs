@@ -52,11 +52,13 @@ public class InicioTests
     }
 
     [Theory]
-    [InlineData("en_US", "Click an idea to keep it; click an empty slot to place one.", "Grab", "Kai paid no attention to the chest he found and went on his way. Had he grabbed the chest  he")]
-    [InlineData("es_ES", "Pulsa una idea para guardarla; pulsa un espacio vacío para colocar una.", "Agarrar", "Kai no le dio importancia al cofre que encontró y siguió su camino. Si hubiera agarrado el cofre  no")]
-    public void TextosPalabrasYMuerteEnElIdiomaCargado(string lang, string texto, string palabra, string muerte)
+    [InlineData("en_US", "Kai sets out, carrying nothing but his ideas.", "Click an idea to keep it; click an empty slot to place one.", "Grab", "Kai paid no attention to the chest he found and went on his way. Had he grabbed the chest  he")]
+    [InlineData("es_ES", "Kai se pone en camino sin más que sus ideas.", "Pulsa una idea para guardarla; pulsa un espacio vacío para colocar una.", "Agarrar", "Kai no le dio importancia al cofre que encontró y siguió su camino. Si hubiera agarrado el cofre  no")]
+    public void TextosPalabrasYMuerteEnElIdiomaCargado(string lang, string intro, string texto, string palabra, string muerte)
     {
-        var j = Partida.Nueva(lang).Jugar("next", "next", "next", "next", "next");
+        var j = Partida.Nueva(lang).Jugar("next", "next");
+        Assert.Contains("intro: " + intro, Pantalla.Texto());
+        j.Jugar("next", "next", "next");
         Assert.Equal(texto, Pantalla.Izquierda.textBoxes[0].texto.text);
         Assert.Equal(palabra, Pantalla.Izquierda.botonesIdea[0].texto.text);
         j.Jugar("next", "wait 20");

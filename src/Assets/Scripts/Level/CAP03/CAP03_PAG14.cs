@@ -23,7 +23,7 @@ public class CAP03_PAG14 : Level
     public override Level GetNextLevel() {
         LevelVisited levelVisited = Singleton<PlayerDataManager>.Instance.data.FindLevel("CAP03_PAG17");
 
-        if (levelVisited.GetIdea(0) == 10)
+        if (levelVisited != null && levelVisited.GetIdea(0) == 10)
         {
             return new CAP03_PAG23();
         }

@@ -27,7 +27,7 @@ public class CAP03_PAG15 : Level
 
         if (l == null)
         {
-            if (levelVisited18.GetIdea(0) == 9) {
+            if (levelVisited18 != null && levelVisited18.GetIdea(0) == 9) {
                 return new CAP03_PAG23();
             }
 
