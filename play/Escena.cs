@@ -226,6 +226,7 @@ public static class Escena
         var marcador = Con<BookMarkSystem>("Marcapaginas", t);
         marcador.bmarkObj = Nuevo("Marcapaginas", marcador.transform);
         marcador.bmarkAnim = marcador.bmarkObj.AddComponent<Animator>();
+        marcador.bmarkAnim.defaultState = "BookMark_Disable";
 
         var vfx = Con<Vfx>("Vfx", canvas.transform);
         vfx.idea = Con<Animator>("Idea", vfx.transform);

@@ -113,7 +113,8 @@ public class Jugador
         if (c == null) return "no " + componente + " in the scene";
         var m = c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.Public);
         var valores = m.GetParameters().Select((pa, i) => i < args.Length ? Convert.ChangeType(args[i], pa.ParameterType) : pa.DefaultValue).ToArray();
-        m.Invoke(c, valores);
+        try { m.Invoke(c, valores); }
+        catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
         return "";
     }
 

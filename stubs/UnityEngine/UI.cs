@@ -23,29 +23,41 @@ namespace UnityEngine
         public void Stop() => isPlaying = false;
     }
 
-    // A trigger takes the animator, at its next update, to the state of that name (which a controller may
-    // prefix, as in BookMark_Disable); normalizedTime counts seconds since the trigger (clips last one second)
+    // The animator starts in its controller's default state. A trigger stays set until an update takes it,
+    // one an update, to the state of that name (which a controller may prefix, as in BookMark_Disable); a
+    // trigger that leads away from the current state goes first. normalizedTime counts seconds since the
+    // trigger (clips last one second)
     public class Animator : Behaviour
     {
-        string state = "", next;
+        public string defaultState = "";
+        string state;
+        readonly List<string> triggers = new List<string>();
         int nextFrame;
         float since;
+
+        string State => state ?? defaultState;
 
         public void SetTrigger(string name)
         {
             Advance();
-            next = name; nextFrame = Time.frameCount + 1; since = Time.time;
+            if (triggers.Count == 0) nextFrame = Time.frameCount + 1;
+            if (!triggers.Contains(name)) triggers.Add(name);
+            since = Time.time;
         }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             Advance();
-            return new AnimatorStateInfo(state, Time.time - since);
+            return new AnimatorStateInfo(State, Time.time - since);
         }
 
         void Advance()
         {
-            if (next != null && Time.frameCount >= nextFrame) { state = next; next = null; }
+            for (; triggers.Count > 0 && Time.frameCount >= nextFrame; nextFrame++)
+            {
+                state = triggers.Find(t => t != State) ?? triggers[0];
+                triggers.Remove(state);
+            }
         }
     }
 

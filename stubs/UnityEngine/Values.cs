@@ -1,5 +1,5 @@
 // Stand-in for Unity's value types and small helpers: Vector2, Vector3, Quaternion, Color, Mathf,
-// Random (seeded, so a run can be repeated) and the enums the game names.
+// Random (seeded from the clock at each start, as Unity does; InitState repeats a run) and the enums the game names.
 using System;
 
 namespace UnityEngine
@@ -78,7 +78,7 @@ namespace UnityEngine
 
     public static class Random
     {
-        static System.Random generator = new System.Random(0);
+        static System.Random generator = new System.Random(Environment.TickCount);
         public static void InitState(int seed) => generator = new System.Random(seed);
         public static float value => (float)generator.NextDouble();
         public static float Range(float min, float max) => min + value * (max - min);

@@ -102,9 +102,12 @@ public class NavegacionTests
         Assert.Equal(capitulo > 1 ? 1 : 0, nuevos.Count(l => l == "Post Event_33 on Musica"));
         if (capitulo > 1)
         {
-            j.Jugar("next", "prev");
-            Assert.True(BookMarkSystem.Instance.bmarkAnim.GetCurrentAnimatorStateInfo(0).IsName("Enable"));
-            Assert.Same(Pantalla.Derecha.bookMark_parent.transform, BookMarkSystem.Instance.bmarkObj.transform.parent);
+            foreach (var (estado, pasos) in new[] { ("Open", new string[0]), ("Enable", new[] { "next", "prev" }) })
+            {
+                j.Jugar(pasos);
+                Assert.True(BookMarkSystem.Instance.bmarkAnim.GetCurrentAnimatorStateInfo(0).IsName(estado));
+                Assert.Same(Pantalla.Derecha.bookMark_parent.transform, BookMarkSystem.Instance.bmarkObj.transform.parent);
+            }
             Assert.Equal(1, AkSoundEngine.log.Skip(sonidos).Count(l => l == "Post Event_33 on Musica"));
         }
         PlayerDataManager.Instance.Load();
