@@ -336,6 +336,11 @@ public class CAP04_PAG007 : Level
         {
             if (Singleton<PlayerDataManager>.Instance.data.caminoKai.SequenceEqual(Singleton<PlayerDataManager>.Instance.data.caminoBosque))
             {
+                if (Singleton<PlayerDataManager>.Instance.data.tieneEspada)
+                {
+                    return new CAP04_PAG020();
+                }
+                Singleton<LevelManager>.Instance.metrics.salidaBosque += 1;
                 return new CAP04_PAG008();
             }
             else
@@ -349,6 +354,7 @@ public class CAP04_PAG007 : Level
                     if (Singleton<PlayerDataManager>.Instance.data.caminoKai.SequenceEqual(
                         Singleton<PlayerDataManager>.Instance.data.caminoEstatua))
                     {
+                        Singleton<LevelManager>.Instance.metrics.damaDePiedra++;
                         return new CAP04_PAG013();
                     }
                     Singleton<LevelManager>.Instance.dSys.lastPage = this;
