@@ -388,7 +388,7 @@ public class CAP02_PAGF1A : Level
         }
         else
         {
-            return new CAP02_PAG13();
+            return new CAP02_PAGF1C();
         }
 
 
