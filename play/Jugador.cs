@@ -28,7 +28,8 @@ public class Jugador
     public string Ejecutar(string linea)
     {
         try { return Comando(linea); }
-        catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is NullReferenceException)
+        catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is NullReferenceException
+            || e is AmbiguousMatchException || e is ArgumentException)
         {
             return "not understood: " + linea + "; commands: " + Ayuda;
         }

@@ -55,6 +55,7 @@ public class HerramientasTests
         Assert.Equal(3, Libro.papers.Length);
         Assert.Same(tercera, Libro.papers[1].Front);
         Assert.Equal(2, Libro.EndFlippingPaper);
+        Assert.StartsWith("not understood", j.Ejecutar("send BookManager StartCoroutine x"));
     }
 
     [Fact]
