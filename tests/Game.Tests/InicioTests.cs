@@ -88,7 +88,7 @@ public class InicioTests
             Assert.StartsWith("refused", j.Ejecutar("exit"));
             int eventos = Analytics.events.Count;
             j.Jugar("key escape", "exit");
-            Assert.Contains(Analytics.events.Skip(eventos), e => e.name.StartsWith("TiempoDeJuego :"));
+            Assert.Contains(Analytics.events.Skip(eventos), e => e.name == "TiempoDeJuego" && (long)e.parameters["tiempo"] > 0);
             Assert.True(termino);
         }
         finally { Application.quitting -= alSalir; }

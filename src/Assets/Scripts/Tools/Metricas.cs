@@ -23,6 +23,6 @@ public class Metricas : MonoBehaviour
 
     public void SendDataTime()
     {
-        Analytics.CustomEvent("TiempoDeJuego :" + AnalyticsSessionInfo.sessionElapsedTime);
+        Analytics.CustomEvent("TiempoDeJuego", new Dictionary<string, object> { { "tiempo", AnalyticsSessionInfo.sessionElapsedTime } });
     }
 }
