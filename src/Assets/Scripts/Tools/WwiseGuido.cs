@@ -17,6 +17,7 @@ public class WwiseGuido : MonoBehaviour
     public GameObject AkAmbience;
     public GameObject AkTest;
     bool HasPlayed;
+    bool HasPlayedCallback;
 
 	void Start ()
     {
@@ -31,10 +32,10 @@ public class WwiseGuido : MonoBehaviour
 
     void PlayCallbackTest()
     {
-        if (!HasPlayed)
+        if (!HasPlayedCallback)
         {
             InitializeMusic.Post(AkMusic, (uint)AkCallbackType.AK_MusicSyncUserCue, CallbackFunction);
-            HasPlayed = true;
+            HasPlayedCallback = true;
         }
     }
 
