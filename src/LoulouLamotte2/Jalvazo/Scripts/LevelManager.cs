@@ -62,6 +62,10 @@ public class LevelManager : Singleton<LevelManager> {
 
     public void ChapterSelect(int capitulo)
     {
+        if (Singleton<BookManager>.Instance.autoFlip.isPageFlipping)
+        {
+            return;
+        }
 
         if (musicPlayer.lastEvent == 5)
             musicPlayer.SetEvent(12);
@@ -86,11 +90,6 @@ public class LevelManager : Singleton<LevelManager> {
 
 
 
-
-        if (Singleton<BookManager>.Instance.autoFlip.isPageFlipping)
-        {
-            return;
-        }
 
         prevLevel = currentLevel;
 
