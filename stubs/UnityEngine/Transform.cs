@@ -43,8 +43,6 @@ namespace UnityEngine
             set => localPosition = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * (value - _parent.position);
         }
 
-        public Vector3 eulerAngles { set => rotation = Quaternion.Euler(value); }
-
         public Vector3 TransformPoint(Vector3 point) => position + rotation * point;
     }
 

@@ -186,9 +186,7 @@ public class IdeaButtonObject : MonoBehaviour {
 
             float randRot = UnityEngine.Random.value * shakeRange - shakeRange / 2.0f;
 
-            etiqueta.transform.eulerAngles = new Vector3(originalRotation.x,
-                                                                  originalRotation.y,
-                                                                  originalRotation.z + randRot);
+            etiqueta.transform.rotation = originalRotation * Quaternion.Euler(new Vector3(0, 0, randRot));
 
             yield return null;
         }
