@@ -28,7 +28,7 @@ namespace UnityEngine
             KeyCode.LeftArrow => "left",
             KeyCode.RightArrow => "right",
             KeyCode.Escape => "escape",
-            _ => k >= KeyCode.Alpha0 ? ((int)(k - KeyCode.Alpha0)).ToString() : "",
+            _ => k >= KeyCode.Alpha0 ? (k - KeyCode.Alpha0).ToString() : "",
         };
 
         internal static void BeginFrame()

@@ -66,7 +66,7 @@ public class CAP02_PAG11 : Level //Descripción del juego
             Singleton<PlayerDataManager>.Instance.data.jugadorDeCartas.historial.Add(GameData.CardType.None);
 
         paginaBack.botonesIdea[0].SetIdea(
-            (int)Singleton<PlayerDataManager>.Instance.data.jugadorDeCartas.primeraVezIdea[(int)Singleton<PlayerDataManager>.Instance.data.jugadorDeCartas.historial[Singleton<PlayerDataManager>.Instance.data.jugadorDeCartas.indexHistorial]]
+            Singleton<PlayerDataManager>.Instance.data.jugadorDeCartas.primeraVezIdea[(int)Singleton<PlayerDataManager>.Instance.data.jugadorDeCartas.historial[Singleton<PlayerDataManager>.Instance.data.jugadorDeCartas.indexHistorial]]
             //Dependiendo de la técnica que haya jugador el anverso de la hoja equivale a:
             , false);
 

@@ -14,14 +14,12 @@ public class Creditosa : Level
 
     public override void PrevLevel()
     {
-        PageObject paginaNueva = Singleton<BookManager>.Instance.book.papers[PaperSelector.GetPrevPage()].Front.GetComponent<PageObject>();
         Singleton<LevelManager>.Instance.currentLevel = new Portada();
         Singleton<BookManager>.Instance.autoFlip.FlipLeftPage();
     }
 
     public override void NextLevel()
     {
-        PageObject paginaNueva = Singleton<BookManager>.Instance.book.papers[PaperSelector.GetNextPage()].Front.GetComponent<PageObject>();
         Singleton<LevelManager>.Instance.currentLevel = new CAP00_PAG01();
         Singleton<BookManager>.Instance.autoFlip.FlipRightPage();
     }
