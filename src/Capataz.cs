@@ -76,24 +76,24 @@ public class Capataz
 
         //IMP! esto es para resetear el estado de las viñetas en el nivel, se podría cambiar para facilitar las lógicas
         //profundizar esta idea
-        string dasd = "";
+        string trabajo = "";
         foreach(bool tt in Singleton<PlayerDataManager>.Instance.data.FindLevel("CAP05_PAG05").switchImagesInLevel)
         {
-            dasd += tt + ",";
+            trabajo += tt + ",";
         }
-        Debug.Log("EL TRABAJO REALIZADO FUE: " + dasd);
+        Debug.Log("EL TRABAJO REALIZADO FUE: " + trabajo);
         for(int i=0;i<6;i++)
         {
             Singleton<PlayerDataManager>.Instance.data.FindLevel("CAP05_PAG05").SetStateImage(i, false);
         }
        
         Debug.Log("CAPATAZ REVISO EL TRABAJO Y EL RESULTADO FUE: " + exito);
-        dasd = "";
+        trabajo = "";
         foreach (int tt in trabajoSolicitado)
         {
-            dasd += tt + ",";
+            trabajo += tt + ",";
         }
-        Debug.Log("EL TRABAJO ERA: " + dasd);
+        Debug.Log("EL TRABAJO ERA: " + trabajo);
         Debug.Log("LA HORA ERA: " + horaEnSegmento);
         return exito;
     }
